@@ -1,0 +1,21 @@
+#pragma warning disable 1591
+
+/// <summary>
+///   格付けされたリソース クラスなどを検索する、厳密に型指定されたリソース クラスです。
+/// </summary>
+// このクラスは StronglyTypedResourceBuilder クラスが ResGen
+// または Visual Studio のようなツールを使用して自動生成されました。
+// メンバーを追加または削除するには、.ResX ファイルを編集して、/str オプションを指定して
+// ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+internal sealed class ResourceStrings {
+    
+    private static global::System.Resources.ResourceManager resourceMan;
+    
+    private static global::System.Globalization.CultureInfo resourceCulture;
+    
+    [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+    internal ResourceStrings() {
+    }
+}
