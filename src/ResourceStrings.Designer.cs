@@ -18,4 +18,18 @@ internal sealed class ResourceStrings {
     [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
     internal ResourceStrings() {
     }
+    
+    /// <summary>
+    ///   このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+    /// </summary>
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Resources.ResourceManager ResourceManager {
+        get {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ResourceStrings", typeof(ResourceStrings).Assembly);
+                resourceMan = temp;
+            }
+            return resourceMan;
+        }
+    }
 }

@@ -1,0 +1,9 @@
+namespace Mivolix.Action
+{
+    /// <summary>
+    /// File handed to an action.
+    /// </summary>
+    public interface IFileInfo
+    {
+    }
+}
