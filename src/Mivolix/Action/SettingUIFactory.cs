@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Mivolix.Action.OpenFolder;
+using OpenFolderActionUI;
 
 namespace Mivolix.Action
 {
@@ -36,7 +37,9 @@ namespace Mivolix.Action
         /// <returns>The requested runner UI</returns>
         public IActionRunnerUI CreateRunnerUI(Guid typeId)
         {
-            return new StubRunnerUI();
+            OpenFolderDetailSettingForm form = new OpenFolderDetailSettingForm();
+            form.ShowAsRunnerUI = true;
+            return form;
         }
 
         /// <summary>

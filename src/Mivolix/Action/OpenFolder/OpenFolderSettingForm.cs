@@ -89,6 +89,8 @@ namespace Mivolix.Action.OpenFolder
                 // edited one keeps its values.
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
+                    string oldName = action.Name;
+                    string oldFolder = action.TargetFolder;
                     // The folder and name are written to the action before the duplicate check,
                     // because IsDuplicationFolderName compares the action's own Name.
                     action.TargetFolder = form.TargetFolder;
@@ -105,8 +107,15 @@ namespace Mivolix.Action.OpenFolder
 
                         // When the name is a duplicate, the detail form opens again, prefilled
                         // from the action that now holds the rejected name; this repeats until the
-                        // user enters a unique name or cancels.
-                        return ShowFolderSettingForm(action);
+                        // user enters a unique name or cancels. On Cancel the action gets back the
+                        // name and folder it had before this edit.
+                        DialogResult result = ShowFolderSettingForm(action);
+                        if (result != DialogResult.OK)
+                        {
+                            action.Name = oldName;
+                            action.TargetFolder = oldFolder;
+                        }
+                        return result;
 
                     }
                     // Credentials and overwrite choice are stored only after the name passes, so a
