@@ -26,9 +26,14 @@ namespace OpenFolderAction.Tests
 
         public int Unanswered { get; private set; }
 
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
         public static void Click(Control parent, string buttonName)
         {
-            ((Button)parent.Controls.Find(buttonName, true)[0]).PerformClick();
+            Find<Button>(parent, buttonName).PerformClick();
         }
 
         private void OnIdle(object sender, EventArgs e)
