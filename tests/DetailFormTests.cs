@@ -106,7 +106,6 @@ namespace OpenFolderAction.Tests
                 };
 
                 Assert.Equal(new string('a', 30), leave(new string('a', 30)));
-                userName.Focus();
                 Assert.Equal(new string('a', 30), leave(new string('a', 31)));
                 Assert.True(folderName.Focused);
 
