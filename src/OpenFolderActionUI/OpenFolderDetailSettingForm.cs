@@ -169,12 +169,11 @@ namespace OpenFolderActionUI {
                 return this.showAsRunnerUI;
             }
             set {
-                // The name panel is hidden for runner use, and OK is enabled because no name is
-                // needed.
-                this.runnerPanel.Visible = !value;
-                this.okBtn.Enabled = true;
-
+                // The name panel is hidden for runner use, and OK is re-evaluated: no name is
+                // needed as a runner, and one is needed again when the flag is cleared.
                 this.showAsRunnerUI = value;
+                this.runnerPanel.Visible = !value;
+                this.okBtn.Enabled = this.EnableOk();
             }
         }
 

@@ -98,7 +98,7 @@ namespace Mivolix.Action.OpenFolder
                     if (string.IsNullOrEmpty(action.Name))
                     {
                         // If nothing was input, it was set as folder name.
-                        action.Name = Path.GetDirectoryName(action.TargetFolder);
+                        action.Name = Path.GetFileName(action.TargetFolder);
                     }
                     if (IsDuplicationFolderName(action))
                     {
