@@ -39,7 +39,7 @@ namespace Mivolix.Action.OpenFolder {
             resources.ApplyResources(this.folderSetting, "folderSetting");
             this.folderSetting.FormattingEnabled = true;
             this.folderSetting.Name = "folderSetting";
-            this.folderSetting.SelectedIndexChanged += new System.EventHandler(this.FolderActasSelectedIndexChanged);
+            this.folderSetting.SelectedIndexChanged += new System.EventHandler(this.FolderActionSelectedIndexChanged);
             this.folderSetting.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.FolderActionFormat);
             // 
             // newBtn

@@ -213,7 +213,7 @@ namespace Mivolix.Action.OpenFolder
             }
         }
 
-        private void FolderActasSelectedIndexChanged(object sender, EventArgs e)
+        private void FolderActionSelectedIndexChanged(object sender, EventArgs e)
         {
             editBtn.Enabled = -1 < folderSetting.SelectedIndex;
             deleteBtn.Enabled = -1 < folderSetting.SelectedIndex;
