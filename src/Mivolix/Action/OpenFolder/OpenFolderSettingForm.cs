@@ -19,11 +19,6 @@ namespace Mivolix.Action.OpenFolder
             this.InitializeComponent();
         }
 
-        private static IAction[] ToActionArray(IAction[] value)
-        {
-            return value;
-        }
-
         /// <summary>
         /// Get registered actions.
         /// </summary>
@@ -46,17 +41,15 @@ namespace Mivolix.Action.OpenFolder
         /// <param name="actions">Actions to be registered.</param>
         public void SetActions(IAction[] actions)
         {
-            IAction[] setAction = OpenFolderSettingForm.ToActionArray(actions);
-
             // An empty array leaves the check box at its designer default, which is checked.
-            if (0 < setAction.Length)
+            if (0 < actions.Length)
             {
                 // Only the first action's flag is read to set the check box, because OkBtnClick
                 // writes the same check box value to every action.
-                openCB.Checked = ((OpenFolderActionImpl)setAction[0]).OpenFolder;
+                openCB.Checked = ((OpenFolderActionImpl)actions[0]).OpenFolder;
             }
 
-            folderSetting.Items.AddRange(setAction);
+            folderSetting.Items.AddRange(actions);
             // The list holds at most thirty actions; New is disabled at thirty and enabled again
             // when an add or delete leaves fewer.
             newBtn.Enabled = folderSetting.Items.Count < 30;
