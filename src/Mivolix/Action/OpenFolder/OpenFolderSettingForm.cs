@@ -218,12 +218,6 @@ namespace Mivolix.Action.OpenFolder
 
         private void CancelBtnClick(object sender, EventArgs e)
         {
-            if (folderSetting.SelectedIndex < 0)
-            {
-                return;
-            }
-            
-            OpenFolderActionImpl action = (OpenFolderActionImpl)folderSetting.Items[folderSetting.SelectedIndex];
         }
 
         private void OkBtnClick(object sender, EventArgs e)
