@@ -180,25 +180,25 @@ namespace OpenFolderActionUI {
         /// <summary>
         /// The length is measured in bytes of the system default ANSI code page, not in characters.
         /// </summary>
-        private static bool IsOverByteCount(string vStr, int vBytes) {
-            return Encoding.Default.GetByteCount(vStr) > vBytes;
+        private static bool IsOverByteCount(string str, int byteLength) {
+            return Encoding.Default.GetByteCount(str) > byteLength;
         }
 
         /// <summary>
         /// Keeps whole characters until the next one would pass the byte limit, so a multibyte
         /// character is never split. With a limit of 30 and two-byte characters, 15 are kept.
         /// </summary>
-        private static string SubstringGerEncoding(string str, int ByteLength) {
+        private static string SubstringByByteCount(string str, int byteLength) {
             int iByte = 0;
-            StringBuilder _sb = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
             foreach (char c in str) {
                 byte[] bs = Encoding.Default.GetBytes(new char[] { c });
-                if (bs.Length + iByte > ByteLength) break;
-                _sb.Append(c);
+                if (bs.Length + iByte > byteLength) break;
+                sb.Append(c);
                 iByte += bs.Length;
             }
 
-            return _sb.ToString();
+            return sb.ToString();
         }
 
         void FolderNameTextValidating(object sender, CancelEventArgs e) {
@@ -206,7 +206,7 @@ namespace OpenFolderActionUI {
             // sees the shortened text.
             e.Cancel = IsOverByteCount(folderName.Text, 30);
             if (e.Cancel) {
-                folderName.Text = SubstringGerEncoding(folderName.Text, 30);
+                folderName.Text = SubstringByByteCount(folderName.Text, 30);
             }
         }
     }
