@@ -216,10 +216,6 @@ namespace Mivolix.Action.OpenFolder
         {
         }
 
-        private void CancelBtnClick(object sender, EventArgs e)
-        {
-        }
-
         private void OkBtnClick(object sender, EventArgs e)
         {
             // The single check box applies to every action; this runs on OK before the dialog
